@@ -1083,7 +1083,7 @@ namespace BASIC_APP
             // 
             // MS_MainMenu
             // 
-            this.MS_MainMenu.Dock = System.Windows.Forms.DockStyle.None;
+            this.MS_MainMenu.Dock = System.Windows.Forms.DockStyle.Top;
             this.MS_MainMenu.GripStyle = System.Windows.Forms.ToolStripGripStyle.Visible;
             this.MS_MainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MI_MainMenu_File,
@@ -1392,7 +1392,7 @@ namespace BASIC_APP
             this.MI_MainMenu_Help.Tag = "";
             this.MI_MainMenu_Help.Text = "&Help";
             this.MI_MainMenu_Help.ToolTipText = "Help: Contents, Index, Search, About\r\nRight Click to Toggle Context Sensitive Help ON/OFF";
-            this.MI_MainMenu_Help.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MI_MainMenu_Help_MouseUp);
+            this.MI_MainMenu_Help.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MI_MainMenu_Help_MouseUp);
             // 
             // MI_MainMenu_Help_HelpFile
             // 

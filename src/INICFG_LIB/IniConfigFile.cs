@@ -11,6 +11,7 @@ namespace INICFG_LIB
     {
         const string C_Section_Options = "Options";
         const string C_Parm_Editor = "Editor";
+        const string C_Default_Program = "xdg-open";
 
         string m_Fullpath;
 
@@ -221,14 +222,14 @@ namespace INICFG_LIB
             catch (Exception)
             {
 
-                // USE the System's Default Program for the File
+                // USE the System's Default Program for the File: Mono's Shell Execute Cannot Open a Document, xdg-open Can
 
                 try
                 {
 
-                    ProcessStartInfo l_Default = new ProcessStartInfo(m_Fullpath);
+                    ProcessStartInfo l_Default = new ProcessStartInfo(C_Default_Program, "\"" + m_Fullpath + "\"");
 
-                    l_Default.UseShellExecute = true;
+                    l_Default.UseShellExecute = false;
 
                     Process.Start(l_Default);
 

@@ -961,6 +961,7 @@ namespace BASIC_APP
             l_Restart_Message.Location = this.Location;
 
             l_Restart_Message.BringToFront();
+            Application.DoEvents();
 
             SystemRestart();
 

@@ -50,7 +50,7 @@ class TestApp : BasicApp
     public static string Recorder(string theScript)
     {
 
-        File.WriteAllText(theScript, "#!/bin/sh\necho \"$@\" > \"$0.args\"\n");
+        File.WriteAllText(theScript, "#!/bin/sh\necho \"$@\" > \"$0.tmp\"\nmv \"$0.tmp\" \"$0.args\"\n");
 
         System.Diagnostics.Process.Start("chmod", "+x " + theScript).WaitForExit();
 
@@ -110,12 +110,14 @@ class TestApp : BasicApp
 
     }
 
-    // Answers the Next Modal Dialog of Type T, once it is Shown
+    // Answers the Next Modal Dialog of Type T, once it is Shown; Closes it when the Answer Leaves it Open
 
     public static void Answer<T>(Action<T> theAnswer) where T : Form
     {
 
         Timer l_Timer = new Timer();
+
+        int l_Ticks_Since_Answer = -1;
 
         l_Timer.Interval = 100;
 
@@ -124,17 +126,52 @@ class TestApp : BasicApp
 
             T l_Dialog = Application.OpenForms.OfType<T>().FirstOrDefault(l_Form => l_Form.Modal);
 
-            if (l_Dialog == null)
+            if (l_Dialog == null && l_Ticks_Since_Answer >= 0)
 
-                return;
+                l_Timer.Dispose();
 
-            l_Timer.Dispose();
+            else if (l_Dialog != null && l_Ticks_Since_Answer < 0)
+            {
 
-            theAnswer(l_Dialog);
+                l_Ticks_Since_Answer = 0;
+
+                theAnswer(l_Dialog);
+
+            }
+            else if (l_Dialog != null && ++l_Ticks_Since_Answer > 50)
+            {
+
+                l_Timer.Dispose();
+
+                l_Dialog.Close();
+
+            }
 
         };
 
         l_Timer.Start();
+
+    }
+
+    // Answers a File Dialog with theFilename, or Cancels it when theFilename is null
+
+    public static void ChooseFile(Form theDialog, string theFilename)
+    {
+
+        if (theFilename == null)
+        {
+
+            ((Button)theDialog.CancelButton).PerformClick();
+
+            return;
+
+        }
+
+        Label l_Label = theDialog.Controls.OfType<Label>().First(l_Control => l_Control.Text == "File name:");
+
+        theDialog.Controls.OfType<ComboBox>().OrderBy(l_Control => Math.Abs(l_Control.Top - l_Label.Top)).First().Text = theFilename;
+
+        ((Button)theDialog.AcceptButton).PerformClick();
 
     }
 

@@ -15,7 +15,7 @@ public class ToolsTests
     const string C_Config = "[Display]\nID=Bench 7\n\n[Options]\nBrowser=\nEditor=\n";
 
     [Fact]
-    public void Change_ID_Writes_New_ID_And_Restarts_Empty_ID_Changes_Nothing()
+    public void Change_ID_Writes_New_ID_And_Restarts_Empty_ID_Or_Cancel_Changes_Nothing()
     {
 
         using (TestApp l_App = TestApp.Start(C_Config))
@@ -43,6 +43,17 @@ public class ToolsTests
                 l_Dialog.Controls["TB_ID"].Text = "";
 
                 ((Button)l_Dialog.AcceptButton).PerformClick();
+
+            });
+
+            l_App.ClickMenu("Tools", "toolStripMenuItem1");
+
+            TestApp.Answer<Dialog_Change_ID>(l_Dialog =>
+            {
+
+                l_Dialog.Controls["TB_ID"].Text = "Bench 9";
+
+                ((Button)l_Dialog.CancelButton).PerformClick();
 
             });
 

@@ -42,7 +42,7 @@ namespace BASIC_FORM
 
             if (theArgs.Length > 0)
 
-                l_Config_Filename = Path.GetFullPath(theArgs[0]);
+                l_Config_Filename = theArgs[0];
 
             Globals.ConfigFile = new IniConfigFile(l_Config_Filename, true);
 
@@ -77,7 +77,7 @@ namespace BASIC_FORM
         public void DisplayHelpError(int theError)
         {
 
-            DisplayStatusError("", (theError == 0) ? "" : Globals.HelpFile.ErrorText(theError));
+            DisplayStatusError("", Globals.HelpFile.ErrorText(theError));
 
         }
 

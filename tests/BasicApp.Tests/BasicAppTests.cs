@@ -10,13 +10,11 @@ using Xunit;
 
 public class BasicAppTests
 {
-    const string C_Config = "[Display]\nID=Bench 7\n\n[Options]\nBrowser=\nEditor=\n";
-
     [Fact]
     public void Start_Title_Is_ID_And_Application_Name()
     {
 
-        using (TestApp l_App = TestApp.Start(C_Config))
+        using (TestApp l_App = TestApp.Start(TestApp.C_Config))
         {
 
             Assert.StartsWith("Bench 7 - BasicApp " + typeof(TestApp).BaseType.Assembly.GetName().Version, l_App.Text);
@@ -50,7 +48,7 @@ public class BasicAppTests
     public void Items_Left_To_Derived_Apps_Show_NOT_Implemented()
     {
 
-        using (TestApp l_App = TestApp.Start(C_Config))
+        using (TestApp l_App = TestApp.Start(TestApp.C_Config))
         {
 
             l_App.ClickMenu("File", "MI_MainMenu_File_Save");
@@ -75,7 +73,7 @@ public class BasicAppTests
     public void Right_Click_On_Help_Toggles_Context_Help()
     {
 
-        using (TestApp l_App = TestApp.Start(C_Config))
+        using (TestApp l_App = TestApp.Start(TestApp.C_Config))
         {
 
             ToolStripMenuItem l_Help = l_App.MainMenu("Help");
@@ -103,7 +101,7 @@ public class BasicAppTests
     public void Restart_Application_Shows_Red_Notice_And_Restarts()
     {
 
-        using (TestApp l_App = TestApp.Start(C_Config))
+        using (TestApp l_App = TestApp.Start(TestApp.C_Config))
         {
 
             l_App.ClickMenu("Tools", "restartSystemToolStripMenuItem");
@@ -128,7 +126,7 @@ public class BasicAppTests
         System.Threading.Thread l_Main = new System.Threading.Thread(() =>
         {
 
-            l_App = TestApp.Start(C_Config);
+            l_App = TestApp.Start(TestApp.C_Config);
 
             Timer l_Exit = new Timer();
 

@@ -10,8 +10,6 @@ using Xunit;
 
 public class ConfigFileTests
 {
-    const string C_Config = "[Display]\nID=Bench 7\n\n[Options]\nBrowser=\nEditor=\n";
-
     [Fact]
     public void Edit_Config_File_Starts_Editor_Or_Reports_Default()
     {
@@ -55,7 +53,7 @@ public class ConfigFileTests
     public void Export_Config_File_To_Chosen_Or_Default_Name()
     {
 
-        using (TestApp l_App = TestApp.Start(C_Config))
+        using (TestApp l_App = TestApp.Start(TestApp.C_Config))
         {
 
             string l_Export = Path.Combine(l_App.m_Directory, "Exported");
@@ -64,7 +62,7 @@ public class ConfigFileTests
 
             l_App.ClickMenu("Tools", "exportConfigFileToolStripMenuItem");
 
-            Assert.Equal(C_Config, File.ReadAllText(l_Export + ".ini"));
+            Assert.Equal(TestApp.C_Config, File.ReadAllText(l_Export + ".ini"));
 
             TestApp.Answer<Form>(l_Dialog =>
             {
@@ -92,7 +90,7 @@ public class ConfigFileTests
             l_App.ClickMenu("Tools", "exportConfigFileToolStripMenuItem");
 
             Assert.Equal("Config File EXPORTED", l_App.Status("SL_Status"));
-            Assert.Equal(C_Config, File.ReadAllText(l_App.m_Config + ".bak"));
+            Assert.Equal(TestApp.C_Config, File.ReadAllText(l_App.m_Config + ".bak"));
 
         }
 
@@ -102,7 +100,7 @@ public class ConfigFileTests
     public void Import_Config_File_Replaces_Config_And_Restarts_Or_Is_Cancelled()
     {
 
-        using (TestApp l_App = TestApp.Start(C_Config))
+        using (TestApp l_App = TestApp.Start(TestApp.C_Config))
         {
 
             string l_Import = Path.Combine(l_App.m_Directory, "Import.ini");
@@ -121,7 +119,7 @@ public class ConfigFileTests
             l_App.ClickMenu("Tools", "importConfigFileToolStripMenuItem");
 
             Assert.Equal("Config File NOT IMPORTED, CANCELLED", l_App.Status("SL_Status"));
-            Assert.Equal(C_Config, File.ReadAllText(l_App.m_Config));
+            Assert.Equal(TestApp.C_Config, File.ReadAllText(l_App.m_Config));
 
             TestApp.Answer<Dialog_Warning>(l_Warning =>
             {

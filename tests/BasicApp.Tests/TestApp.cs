@@ -15,6 +15,8 @@ using Xunit;
 
 class TestApp : BasicApp
 {
+    public const string C_Config = "[Display]\nID=Bench 7\n\n[Options]\nBrowser=\nEditor=\n";
+
     public int m_Restarts = 0;
     public Color m_Restart_Notice = Color.Empty;
     public List<string> m_Reloads = new List<string>();

@@ -12,13 +12,11 @@ using Xunit;
 
 public class ToolsTests
 {
-    const string C_Config = "[Display]\nID=Bench 7\n\n[Options]\nBrowser=\nEditor=\n";
-
     [Fact]
     public void Change_ID_Writes_New_ID_And_Restarts_Empty_ID_Or_Cancel_Changes_Nothing()
     {
 
-        using (TestApp l_App = TestApp.Start(C_Config))
+        using (TestApp l_App = TestApp.Start(TestApp.C_Config))
         {
 
             TestApp.Answer<Dialog_Change_ID>(l_Dialog =>
@@ -70,7 +68,7 @@ public class ToolsTests
     public void Reset_Config_File_Cancelled_Missing_Defaults_And_Replaced()
     {
 
-        using (TestApp l_App = TestApp.Start(C_Config))
+        using (TestApp l_App = TestApp.Start(TestApp.C_Config))
         {
 
             TestApp.Answer<Dialog_Warning>(l_Dialog => l_Dialog.B_NO.PerformClick());
@@ -93,7 +91,7 @@ public class ToolsTests
             l_App.ClickMenu("Tools", "MI_MainMenu_Tools_ResetConfigFile");
 
             Assert.Equal("[Display]\nID=Default\n", File.ReadAllText(l_App.m_Config));
-            Assert.Equal(C_Config, File.ReadAllText(l_App.m_Config + ".bak"));
+            Assert.Equal(TestApp.C_Config, File.ReadAllText(l_App.m_Config + ".bak"));
             Assert.Equal(1, l_App.m_Restarts);
 
         }
@@ -104,7 +102,7 @@ public class ToolsTests
     public void Edit_Config_Section_Saves_Section_And_Reloads_It()
     {
 
-        using (TestApp l_App = TestApp.Start(C_Config))
+        using (TestApp l_App = TestApp.Start(TestApp.C_Config))
         {
 
             l_App.ClickMenu("Tools", "MI_MainMenu_Tools_EditConfigSection");

@@ -19,7 +19,9 @@ public class BasicAppTests
 
             Assert.StartsWith("Bench 7 - BasicApp " + typeof(TestApp).BaseType.Assembly.GetName().Version, l_App.Text);
 
-            Assert.Equal(new[] { "&File", "&Edit", "Tools", "&Help" }, new[] { "File", "Edit", "Tools", "Help" }.Select(l_Menu => l_App.MainMenu(l_Menu).Text));
+            // Each Menu is Laid Out on the Menu Strip, not Dropped for Want of Room
+
+            Assert.All(new[] { "File", "Edit", "Tools", "Help" }, l_Menu => Assert.Equal(ToolStripItemPlacement.Main, l_App.MainMenu(l_Menu).Placement));
 
         }
 

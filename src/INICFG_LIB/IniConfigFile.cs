@@ -210,11 +210,7 @@ namespace INICFG_LIB
             try
             {
 
-                ProcessStartInfo l_Start = new ProcessStartInfo(l_Editor, "\"" + m_Fullpath + "\"");
-
-                l_Start.UseShellExecute = false;
-
-                Process.Start(l_Start);
+                OpenWith(l_Editor);
 
                 return 0;
 
@@ -227,11 +223,7 @@ namespace INICFG_LIB
                 try
                 {
 
-                    ProcessStartInfo l_Default = new ProcessStartInfo(C_Default_Program, "\"" + m_Fullpath + "\"");
-
-                    l_Default.UseShellExecute = false;
-
-                    Process.Start(l_Default);
+                    OpenWith(C_Default_Program);
 
                 }
                 catch (Exception)
@@ -242,6 +234,17 @@ namespace INICFG_LIB
                 return 1;
 
             }
+
+        }
+
+        void OpenWith(string theProgram)
+        {
+
+            ProcessStartInfo l_Start = new ProcessStartInfo(theProgram, "\"" + m_Fullpath + "\"");
+
+            l_Start.UseShellExecute = false;
+
+            Process.Start(l_Start);
 
         }
 

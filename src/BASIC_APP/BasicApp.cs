@@ -72,7 +72,7 @@ namespace BASIC_APP
         protected System.Windows.Forms.ToolStripMenuItem MI_MainMenu_Tools;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
         private System.Windows.Forms.ToolStripMenuItem versionsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem MI_MainMenu_Tools_ChangeID;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -686,9 +686,9 @@ namespace BASIC_APP
 
             string l_Filename;
 
-            var l_DialogReult = l_Open_File.ShowDialog();
+            var l_DialogResult = l_Open_File.ShowDialog();
 
-            if (l_DialogReult == DialogResult.OK)
+            if (l_DialogResult == DialogResult.OK)
             {
                 l_Filename = l_Open_File.FileName;
 
@@ -752,9 +752,9 @@ namespace BASIC_APP
 
                 string l_Import_Filename;
 
-                var l_DialogReult = l_Open_File.ShowDialog();
+                var l_DialogResult = l_Open_File.ShowDialog();
 
-                if (l_DialogReult == DialogResult.OK)
+                if (l_DialogResult == DialogResult.OK)
                 {
 
                     l_Import_Filename = l_Open_File.FileName;
@@ -840,7 +840,7 @@ namespace BASIC_APP
 
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void MI_MainMenu_Tools_ChangeID_Click(object sender, EventArgs e)
         {
 
             string l_Config_ID = Globals.ConfigFile.GetParameter(C_Section_Display, C_Parm_ID);
@@ -868,7 +868,7 @@ namespace BASIC_APP
 
         }
 
-        private void MI_MainMenu_Help_MouseUp(object sender, MouseEventArgs e)
+        private void MI_MainMenu_Help_MouseDown(object sender, MouseEventArgs e)
         {
 
             switch (e.Button)
@@ -1065,7 +1065,7 @@ namespace BASIC_APP
             this.exportConfigFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.importConfigFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_MainMenu_Tools_ResetConfigFile = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.MI_MainMenu_Tools_ChangeID = new System.Windows.Forms.ToolStripMenuItem();
             this.restartSystemToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_MainMenu_Help = new System.Windows.Forms.ToolStripMenuItem();
             this.MI_MainMenu_Help_HelpFile = new System.Windows.Forms.ToolStripMenuItem();
@@ -1287,7 +1287,7 @@ namespace BASIC_APP
             this.exportConfigFileToolStripMenuItem,
             this.importConfigFileToolStripMenuItem,
             this.MI_MainMenu_Tools_ResetConfigFile,
-            this.toolStripMenuItem1,
+            this.MI_MainMenu_Tools_ChangeID,
             this.restartSystemToolStripMenuItem});
             this.MI_MainMenu_Tools.Name = "MI_MainMenu_Tools";
             this.MI_MainMenu_Tools.Size = new System.Drawing.Size(46, 20);
@@ -1359,13 +1359,13 @@ namespace BASIC_APP
             this.MI_MainMenu_Tools_ResetConfigFile.ToolTipText = "Reset Config File to Installation Defaults, Using *.ini.ini file";
             this.MI_MainMenu_Tools_ResetConfigFile.Click += new System.EventHandler(this.resetConfigFileToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // MI_MainMenu_Tools_ChangeID
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
-            this.toolStripMenuItem1.Text = "Change ID";
-            this.toolStripMenuItem1.ToolTipText = "Change ID";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.MI_MainMenu_Tools_ChangeID.Name = "MI_MainMenu_Tools_ChangeID";
+            this.MI_MainMenu_Tools_ChangeID.Size = new System.Drawing.Size(180, 22);
+            this.MI_MainMenu_Tools_ChangeID.Text = "Change ID";
+            this.MI_MainMenu_Tools_ChangeID.ToolTipText = "Change ID";
+            this.MI_MainMenu_Tools_ChangeID.Click += new System.EventHandler(this.MI_MainMenu_Tools_ChangeID_Click);
             // 
             // restartSystemToolStripMenuItem
             // 
@@ -1393,7 +1393,7 @@ namespace BASIC_APP
             this.MI_MainMenu_Help.Tag = "";
             this.MI_MainMenu_Help.Text = "&Help";
             this.MI_MainMenu_Help.ToolTipText = "Help: Contents, Index, Search, About\r\nRight Click to Toggle Context Sensitive Help ON/OFF";
-            this.MI_MainMenu_Help.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MI_MainMenu_Help_MouseUp);
+            this.MI_MainMenu_Help.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MI_MainMenu_Help_MouseDown);
             // 
             // MI_MainMenu_Help_HelpFile
             // 

@@ -80,14 +80,14 @@ public class BasicAppTests
 
             ToolStripMenuItem l_Help = l_App.MainMenu("Help");
 
-            System.Reflection.MethodInfo l_MouseUp = typeof(ToolStripItem).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            System.Reflection.MethodInfo l_MouseDown = typeof(ToolStripItem).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
-            l_MouseUp.Invoke(l_Help, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0) });
+            l_MouseDown.Invoke(l_Help, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0) });
 
             Assert.True(l_App.HelpButton && l_Help.Checked && !l_App.MaximizeBox && !l_App.MinimizeBox);
             Assert.Equal(Color.Red, l_Help.ForeColor);
 
-            l_MouseUp.Invoke(l_Help, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0) });
+            l_MouseDown.Invoke(l_Help, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0) });
 
             Assert.False(l_App.HelpButton || l_Help.Checked);
 

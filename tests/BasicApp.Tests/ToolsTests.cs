@@ -30,7 +30,7 @@ public class ToolsTests
 
             });
 
-            l_App.ClickMenu("Tools", "toolStripMenuItem1");
+            l_App.ClickMenu("Tools", "MI_MainMenu_Tools_ChangeID");
 
             Assert.Equal("Bench 8", new IniConfigFile(l_App.m_Config, true).GetParameter("Display", "ID"));
             Assert.Equal(1, l_App.m_Restarts);
@@ -44,7 +44,7 @@ public class ToolsTests
 
             });
 
-            l_App.ClickMenu("Tools", "toolStripMenuItem1");
+            l_App.ClickMenu("Tools", "MI_MainMenu_Tools_ChangeID");
 
             TestApp.Answer<Dialog_Change_ID>(l_Dialog =>
             {
@@ -55,7 +55,7 @@ public class ToolsTests
 
             });
 
-            l_App.ClickMenu("Tools", "toolStripMenuItem1");
+            l_App.ClickMenu("Tools", "MI_MainMenu_Tools_ChangeID");
 
             Assert.Equal("Bench 8", new IniConfigFile(l_App.m_Config, true).GetParameter("Display", "ID"));
             Assert.Equal(1, l_App.m_Restarts);

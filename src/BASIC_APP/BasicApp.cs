@@ -413,9 +413,6 @@ namespace BASIC_APP
 
             DisplayFunction("EDIT Configuration File Section");
 
-            string l_FullPathFilename = Globals.ConfigFile.Fullpath;
-            string l_Filename = l_FullPathFilename + ".ini";
-
             m_Config_Section_Select_Form = new Config_Section_Select_Form(this);
 
             m_Config_Section_Select_Form.m_BasicApp = this;
